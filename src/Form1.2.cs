@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
+using calraDor.Common;
 
 namespace calraDor
 {

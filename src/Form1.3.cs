@@ -18,8 +18,6 @@ using Sunny.UI;
 using STTech.BytesIO.Serial;
 using STTech.BytesIO.Tcp;
 using STTech.BytesIO.Udp;
-using STTech.CodePlus.Bits;
-using static ApeFree.CodePlus.Algorithm.Verifier;
 using static System.Timers.Timer;
 
 namespace calraDor

@@ -13,12 +13,243 @@ using STTech.BytesIO.Core;
 using STTech.BytesIO.Serial;
 using STTech.BytesIO.Tcp;
 using STTech.BytesIO.Udp;
-
+using calraDor.Common;
 
 namespace calraDor
 {
     public partial class Form1
     {
+        private TcpClient tcpClient = new TcpClient();
+        private UdpClient udpClient = new UdpClient();
+        private SerialClient serialClient = new SerialClient();
+
+        // 各下拉框的内容与这些数组一一对应，发送时按 SelectedIndex 取值
+        private int[] serialBaud = new int[] { 4800, 9600, 19200, 38400, 57600, 115200 };
+        private int[] serialDataBit = new int[] { 7, 8 };
+        private Parity[] serialParity = new Parity[] { Parity.None, Parity.Odd, Parity.Even, Parity.Mark, Parity.Space };
+        private string[] serialParityCbb = new string[] { "无校验", "奇校验", "偶校验", "标记", "空格" };
+        private StopBits[] serialStopBit = new StopBits[] { StopBits.One, StopBits.OnePointFive, StopBits.Two };
+
+        private List<POLL> allPoll = new List<POLL>();
+        private int allPollIndex = 0;
+        private bool allPollBool = false;
+        private bool allPollAfoot = false;
+        private System.Timers.Timer timerPoll;
+
+        private int width1, width2, left2;
+        private System.Drawing.Point CPoint;
+
+        private string app_ver = "2.0.20221020b";
+        private string http_ver = System.Configuration.ConfigurationManager.AppSettings["http_ver"];
+        private string http_url = System.Configuration.ConfigurationManager.AppSettings["http_url"];
+
+        private FormMsg frm_msg = new FormMsg();
+        private DialogSuccess frm_about = new DialogSuccess { title = "关于", message = "ModBus 主站调试助手，支持串口、TCP、UDP" };
+        private DialogSuccess frm_zan = new DialogSuccess { title = "支持作者", message = "感谢您的支持!" };
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void ShowError(string message, string title = "错误")
+        {
+            using (var dialog = new DialogError { title = title, message = message }) dialog.ShowDialog(this);
+        }
+
+        private void ShowMessage(string message, string title)
+        {
+            using (var dialog = new DialogSuccess { title = title, message = message }) dialog.ShowDialog(this);
+        }
+
+        private bool ShowQuery(string message, string title, string ok, string cancel)
+        {
+            using (var dialog = new DialogQuery { title = title, message = message, ok = ok, cancel = cancel })
+                return dialog.ShowDialog(this) == DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 轮询定时器，在界面线程上触发 TimerAllPoll
+        /// </summary>
+        private void InitTimer()
+        {
+            timerPoll = new System.Timers.Timer(500) { SynchronizingObject = this };
+            timerPoll.Elapsed += TimerAllPoll;
+        }
+
+        /// <summary>
+        /// 本机串口名称；取不到设备信息时用 SerialPort 的端口列表
+        /// </summary>
+        private string[] GetPort()
+        {
+            var com = ModBusCon.MulGetHardwareGetCom();
+            return com == null ? SerialPort.GetPortNames() : new List<string>(com.Keys).ToArray();
+        }
+
+        /// <summary>
+        /// left 为 1 时收起轮询面板，否则展开到窗体左侧
+        /// </summary>
+        private void SerialWidthZoom(int left)
+        {
+            if (left == 1)
+            {
+                uiPanel_right.Left = left2;
+                this.Width = width1;
+            }
+            else
+            {
+                uiPanel_right.Left = 1;
+                this.Width = width2;
+            }
+        }
+
+        private void SerialEnableTrue(bool enable)
+        {
+            uiGbx_serialSet.Enabled = enable;
+            uiGbx_serialCreate.Enabled = enable;
+        }
+
+        private void TcpEnableTrue(bool enable)
+        {
+            uiGbx_tcpSet.Enabled = enable;
+            uiGbx_tcpCreate.Enabled = enable;
+        }
+
+        private void UdpEnableTrue(bool enable)
+        {
+            uiGbx_udpSet.Enabled = enable;
+            uiGbx_udpCreate.Enabled = enable;
+        }
+
+        private Task<string> TcpConnectCheck()
+        {
+            return Task.FromResult(tcpClient.IsConnected ? "" : $"连接 {tcpClient.Host}:{tcpClient.Port} 失败!");
+        }
+
+        private Task<string> UdpConnectCheck()
+        {
+            return Task.FromResult(udpClient.IsConnected ? "" : $"连接 {udpClient.Host}:{udpClient.Port} 失败!");
+        }
+
+        /// <summary>
+        /// 串口发送并接收指定报文
+        /// </summary>
+        private async Task<RESULT> SerialSend(string com, int baud, int dataBit, Parity parity, StopBits stopBit, string protocol, string message)
+        {
+            // Same steps as TcpSend on serialClient, for "ModBusRtu" and "ModBusAscii".
+            var re = new RESULT();
+            if (!serialClient.IsConnected)
+            {
+                serialClient.PortName = com;
+                serialClient.BaudRate = baud;
+                serialClient.DataBits = dataBit;
+                serialClient.Parity = parity;
+                serialClient.StopBits = stopBit;
+                await serialClient.ConnectAsync(2000);
+            }
+            if (!serialClient.IsConnected) { re.ShowMsg = $"打开串口 {com} 失败!"; return re; }
+            var ascii = protocol == "ModBusAscii";
+            byte[] msg = null;
+            string msgerr;
+            try
+            {
+                if (ascii && message[0] != ':') msgerr = "报文格式错误！必须以 : 开头";
+                else
+                {
+                    msg = (ascii ? message.Remove(0, 1) : message).HexStringToBytes();
+                    msgerr = ModBusCon.CheckSendMessageRtuAscii(msg);
+                }
+            }
+            catch (Exception)
+            {
+                msgerr = ascii ? "报文格式错误！必须以 : 开头连接一段16进制字符串" : "报文格式错误！";
+            }
+            if (msgerr != "")
+            {
+                serialClient.Disconnect();
+                re.ShowMsg = msgerr;
+                return re;
+            }
+            var send = ascii ? (":" + ModBusCon.CreateCrcAscii(msg).ToHexString("{0:X2}") + "\r\n").GetBytes("ASCII") : ModBusCon.CreateCrcRtu(msg);
+            re = await BytesSend(protocol, msg[0], msg[1], BitConverter.ToUInt16(new byte[] { msg[5], msg[4] }, 0), send);
+            serialClient.Disconnect();
+            return re;
+        }
+
+        /// <summary>
+        /// 用协议对应的客户端发送报文，收集返回的数据并解析
+        /// </summary>
+        private async Task<RESULT> BytesSend(string protocol, byte id, byte function, ushort quantity, byte[] send)
+        {
+            var re = new RESULT();
+            BytesClient client = protocol.StartsWith("ModBusTcp") ? tcpClient : protocol.StartsWith("ModBusUdp") ? (BytesClient)udpClient : serialClient;
+            var ascii = protocol.EndsWith("Ascii");
+            var received = new ConcurrentQueue<byte[]>();
+            EventHandler<byte[]> onData = (s, data) => received.Enqueue(data);
+            var reply = new List<byte>();
+            client.DataReceived += onData;
+            try
+            {
+                client.Send(send);
+                // Waits at most 2 s; once data has come, 50 ms without more ends the reply.
+                for (var start = DateTime.Now; DateTime.Now - start < TimeSpan.FromSeconds(2);)
+                {
+                    await Task.Delay(50);
+                    if (received.IsEmpty && reply.Count > 0) break;
+                    while (received.TryDequeue(out var data)) reply.AddRange(data);
+                }
+            }
+            catch (Exception ex)
+            {
+                re.Msg = ex.Message;
+            }
+            finally
+            {
+                client.DataReceived -= onData;
+            }
+            re.Send = ascii ? send.EncodeToString("ASCII") : send.ToHexString("{0:X2} ");
+            if (reply.Count == 0)
+            {
+                re.Err = true;
+                re.Msg = re.Msg ?? "接收数据超时!";
+                return re;
+            }
+            var result = reply.ToArray();
+            re.Result = ascii ? result.EncodeToString("ASCII") : result.ToHexString("{0:X2} ");
+            string[] explain;
+            try
+            {
+                if (ascii) explain = ModBusCon.ExplainModBusAsciiResult(id, function, quantity, result);
+                else if (protocol == "ModBusTcp" || protocol == "ModBusUdp") explain = ModBusCon.ExplainModBusTcpResult(id, function, quantity, result);
+                else explain = ModBusCon.ExplainModBusRtuResult(id, function, quantity, result);
+            }
+            catch (Exception)
+            {
+                explain = new string[] { "返回的数据错误!", "" };
+            }
+            // A rejected reply comes back with an empty value list; a write reply with " ".
+            re.Msg = explain[0];
+            re.ResultValue = explain[1];
+            re.Err = explain[1] == "";
+            return re;
+        }
+
+        /// <summary>
+        /// 读取网址的内容，失败时返回 "error"
+        /// </summary>
+        private string GetUrlHtml(string url)
+        {
+            try
+            {
+                using (var http = new HttpClient { Timeout = TimeSpan.FromSeconds(5) })
+                    return Task.Run(() => http.GetStringAsync(url)).Result;
+            }
+            catch (Exception)
+            {
+                return "error";
+            }
+        }
+
         /// <summary>
         /// TCP客户端发送并接收指定报文
         /// </summary>
@@ -138,10 +369,9 @@ namespace calraDor
                         }
                         // Plain TCP sends the bytes exactly as typed, with no check bytes added.
                         var send = msg;
-                        // Under a Modbus TCP MBAP header, positions 0–1 hold the transaction id
-                        // and 4–5 the length field. These fill the same argument slots that the
-                        // RTU case uses.
-                        re = await BytesSend(protocol, msg[0], msg[1], BitConverter.ToUInt16(new byte[] { msg[5], msg[4] }, 0), send);
+                        // Under a Modbus TCP MBAP header, the station, function and quantity
+                        // follow the 6-byte header: positions 6, 7 and 10–11.
+                        re = await BytesSend(protocol, msg[6], msg[7], BitConverter.ToUInt16(new byte[] { msg[11], msg[10] }, 0), send);
                         re.Send = send.ToHexString("{0:X2} ");
                         break;
                     }
@@ -249,7 +479,7 @@ namespace calraDor
                             return re;
                         }
                         var send = msg;
-                        re = await BytesSend(protocol, msg[0], msg[1], BitConverter.ToUInt16(new byte[] { msg[5], msg[4] }, 0), send);
+                        re = await BytesSend(protocol, msg[6], msg[7], BitConverter.ToUInt16(new byte[] { msg[11], msg[10] }, 0), send);
                         re.Send = send.ToHexString("{0:X2} ");
                         break;
                     }
