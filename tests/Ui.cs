@@ -1,0 +1,94 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using calraDor;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace calraDor.Tests
+{
+    /// <summary>
+    /// Runs a test on its own UI thread with a shown Form1, pumps its messages, and answers the
+    /// modal dialogs it opens.
+    /// </summary>
+    static class Ui
+    {
+        /// <summary>Called with each modal dialog that opens; by default it is closed.</summary>
+        public static Action<Form> OnDialog;
+        /// <summary>Title and message of the dialogs seen, in order.</summary>
+        public static System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
+
+        public static void Run(Action<Form1> body)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var dialogs = new System.Windows.Forms.Timer { Interval = 50 };
+                dialogs.Tick += (s, e) =>
+                {
+                    foreach (var d in Application.OpenForms.Cast<Form>().Where(d => d.Modal && d.Visible).ToList())
+                    {
+                        Seen.Add(d.Text + ":" + (Field(d, "message") ?? ""));
+                        (OnDialog ?? (x => x.DialogResult = DialogResult.Cancel))(d);
+                    }
+                };
+                var form = new Form1();
+                try
+                {
+                    Seen.Clear();
+                    OnDialog = null;
+                    dialogs.Start();
+                    form.Show();
+                    Pump(() => false, 200);
+                    body(form);
+                }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    dialogs.Dispose();
+                    form.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Pumps messages until the condition holds or the time is up.</summary>
+        public static bool Pump(Func<bool> until, int timeoutMs = 5000)
+        {
+            var end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (until()) return true;
+                Thread.Sleep(10);
+            }
+            return until();
+        }
+
+        public static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(o);
+        }
+
+        public static void SetField(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        public static T C<T>(this Form1 f, string name) where T : class
+        {
+            return (T)Field(f, name);
+        }
+
+        public static string Text(this Form1 f, string name)
+        {
+            return f.C<Control>(name).Text;
+        }
+    }
+}
