@@ -816,9 +816,10 @@ namespace calraDor
         /// </summary>
         public static string To10(string tstr)
         {
+            // Blank text, an empty box or the " " of a write reply, has nothing to convert.
+            if (tstr.Trim() == "") return tstr;
             var str1 = tstr.Split(',');
-            // Each entry is parsed as hex and must fit in 16 bits, e.g. "0A,FF" gives "10,255". An
-            // empty entry throws FormatException.
+            // Each entry is parsed as hex and must fit in 16 bits, e.g. "0A,FF" gives "10,255".
             var str2 = String.Join(",", str1.Select(p => UInt16.Parse(p,System.Globalization.NumberStyles.HexNumber)));
             return str2.Trim();
         }
@@ -828,6 +829,7 @@ namespace calraDor
         /// </summary>
         public static string To16(string tstr)
         {
+            if (tstr.Trim() == "") return tstr;
             var str1 = tstr.Split(',');
             // Each entry is parsed as decimal. X2 pads to at least two digits, e.g. "10,255,4096"
             // gives "0A,FF,1000".
