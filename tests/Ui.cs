@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -21,17 +22,36 @@ namespace calraDor.Tests
         /// <summary>Title and message of the dialogs seen, in order.</summary>
         public static System.Collections.Generic.List<string> Seen = new System.Collections.Generic.List<string>();
 
+        // Mono's Windows Forms posts every await continuation to the first thread that used it,
+        // so all tests share one UI thread.
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly Thread thread = StartThread();
+
+        static Thread StartThread()
+        {
+            var t = new Thread(() =>
+            {
+                // The test runner's context flows into new threads under Mono; the form's awaits need its own.
+                SynchronizationContext.SetSynchronizationContext(null);
+                foreach (var action in work.GetConsumingEnumerable()) action();
+            }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return t;
+        }
+
         public static void Run(Action<Form1> body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 var dialogs = new System.Windows.Forms.Timer { Interval = 50 };
                 dialogs.Tick += (s, e) =>
                 {
                     foreach (var d in Application.OpenForms.Cast<Form>().Where(d => d.Modal && d.Visible).ToList())
                     {
-                        Seen.Add(d.Text + ":" + (Field(d, "message") ?? ""));
+                        Seen.Add((Field(d, "title") ?? d.Text) + ":" + Field(d, "message"));
                         (OnDialog ?? (x => x.DialogResult = DialogResult.Cancel))(d);
                     }
                 };
@@ -50,11 +70,10 @@ namespace calraDor.Tests
                 {
                     dialogs.Dispose();
                     form.Dispose();
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null) throw new Exception(error.Message, error);
         }
 

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace calraDor.Tests
+{
+    /// <summary>
+    /// The device stand-ins (stubs/modbus_device.py, socat for the serial lines) that the tests
+    /// talk to, started once for the run and stopped when it ends.
+    /// </summary>
+    static class Peers
+    {
+        public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "calraDor-tests-" + Process.GetCurrentProcess().Id);
+        static readonly List<Process> running = new List<Process>();
+        static readonly string[] framings = { "socket", "rtu", "ascii" };
+
+        static Peers()
+        {
+            Directory.CreateDirectory(Dir);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => running.ForEach(p => { try { p.Kill(); } catch (Exception) { } });
+            foreach (var line in new[] { "rtu", "ascii", "silent" })
+                Start("socat", $"pty,raw,echo=0,link={Dir}/{line}A pty,raw,echo=0,link={Dir}/{line}B");
+            for (int i = 0; i < 3; i++)
+            {
+                Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py tcp {framings[i]} {15020 + i}");
+                Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py udp {framings[i]} {15030 + i}");
+            }
+            while (!File.Exists($"{Dir}/asciiB") || !File.Exists($"{Dir}/rtuB")) Thread.Sleep(50);
+            Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial rtu {Dir}/rtuB");
+            Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial ascii {Dir}/asciiB");
+            for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(100))
+            {
+                try { new System.Net.Sockets.TcpClient("127.0.0.1", 15022).Close(); break; }
+                catch (Exception) { }
+            }
+            Thread.Sleep(1000);
+        }
+
+        public static Process Start(string file, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo("/bin/sh", $"-c \"exec {file} {args} >/dev/null 2>&1\"") { UseShellExecute = false });
+            lock (running) running.Add(p);
+            return p;
+        }
+
+        /// <summary>Where the device of that tab and framing listens: a port, or the port path to type.</summary>
+        public static string Device(string tab, string framing)
+        {
+            if (tab == "serial") return $"{Dir}/{framing}A";
+            return ((tab == "tcp" ? 15020 : 15030) + Array.IndexOf(framings, framing)).ToString();
+        }
+
+        static string FindRoot(string dir)
+        {
+            return File.Exists(Path.Combine(dir, "stubs", "modbus_device.py")) ? dir : FindRoot(Path.GetDirectoryName(dir.TrimEnd('/')));
+        }
+    }
+}
