@@ -28,12 +28,17 @@ namespace calraDor.Tests
                 Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py tcp {framings[i]} {15020 + i}");
                 Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py udp {framings[i]} {15030 + i}");
             }
+            // The update server over a copy of stubs/update, with a newer version file beside it.
+            Directory.CreateDirectory($"{Dir}/update");
+            File.Copy($"{Root}/stubs/update/ver.txt", $"{Dir}/update/ver.txt");
+            File.WriteAllText($"{Dir}/update/new.txt", "2.1.0\n");
+            Start("/usr/bin/python3", $"-m http.server 15040 --bind 127.0.0.1 --directory {Dir}/update");
             while (!File.Exists($"{Dir}/asciiB") || !File.Exists($"{Dir}/rtuB")) Thread.Sleep(50);
             Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial rtu {Dir}/rtuB");
             Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial ascii {Dir}/asciiB");
             for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(100))
             {
-                try { new System.Net.Sockets.TcpClient("127.0.0.1", 15022).Close(); break; }
+                try { new System.Net.Sockets.TcpClient("127.0.0.1", 15022).Close(); new System.Net.Sockets.TcpClient("127.0.0.1", 15040).Close(); break; }
                 catch (Exception) { }
             }
             Thread.Sleep(1000);
@@ -45,6 +50,8 @@ namespace calraDor.Tests
             lock (running) running.Add(p);
             return p;
         }
+
+        public const string UpdateUrl = "http://127.0.0.1:15040/";
 
         /// <summary>Where the device of that tab and framing listens: a port, or the port path to type.</summary>
         public static string Device(string tab, string framing)

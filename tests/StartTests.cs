@@ -17,8 +17,11 @@ namespace calraDor.Tests
                 Assert.Equal(8, f.C<ComboBox>("uiCbx_serialDatabit").SelectedItem);
                 Assert.Equal("无校验", f.C<ComboBox>("uiCbx_serialParity").SelectedItem);
                 Assert.Equal(StopBits.One, f.C<ComboBox>("uiCbx_serialStopbit").SelectedItem);
+                // Closing the main window ends the program: every other window closes with it.
+                var other = new Form();
+                other.Show();
                 f.Close();
-                Assert.True(Ui.Pump(() => f.IsDisposed));
+                Assert.True(Ui.Pump(() => f.IsDisposed && other.IsDisposed));
             });
         }
     }
