@@ -12,7 +12,7 @@ namespace calraDor.Tests
             var page = Path.Combine(Peers.Dir, name);
             File.WriteAllText(page, "#!/bin/sh\ntouch \"$0.opened\"\n");
             File.Delete(page + ".opened");
-            Peers.Start("chmod", "+x " + page).WaitForExit();
+            System.Diagnostics.Process.Start("chmod", "+x " + page).WaitForExit();
             return page;
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -7,20 +6,18 @@ using System.Threading;
 namespace calraDor.Tests
 {
     /// <summary>
-    /// The device stand-ins (stubs/modbus_device.py, socat for the serial lines) that the tests
-    /// talk to, started once for the run and stopped when it ends.
+    /// The device stand-ins (stubs/modbus_device.py, socat for the serial lines) and the update
+    /// server that the tests talk to, started once for the run and stopped when it ends.
     /// </summary>
     static class Peers
     {
         public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
         public static readonly string Dir = Path.Combine(Path.GetTempPath(), "calraDor-tests-" + Process.GetCurrentProcess().Id);
-        static readonly List<Process> running = new List<Process>();
         static readonly string[] framings = { "socket", "rtu", "ascii" };
 
         static Peers()
         {
             Directory.CreateDirectory(Dir);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => running.ForEach(p => { try { p.Kill(); } catch (Exception) { } });
             foreach (var line in new[] { "rtu", "ascii", "silent" })
                 Start("socat", $"pty,raw,echo=0,link={Dir}/{line}A pty,raw,echo=0,link={Dir}/{line}B");
             for (int i = 0; i < 3; i++)
@@ -44,14 +41,14 @@ namespace calraDor.Tests
             Thread.Sleep(1000);
         }
 
-        public static Process Start(string file, string args)
+        /// <summary>Starts a peer that ends with the test run: its shell stops it once this process is gone.</summary>
+        static void Start(string file, string args)
         {
-            var p = Process.Start(new ProcessStartInfo("/bin/sh", $"-c \"exec {file} {args} >/dev/null 2>&1\"") { UseShellExecute = false });
-            lock (running) running.Add(p);
-            return p;
+            var host = Process.GetCurrentProcess().Id;
+            Process.Start(new ProcessStartInfo("/bin/sh", $"-c \"{file} {args} >/dev/null 2>&1 & while kill -0 {host} 2>/dev/null; do sleep 1; done; kill $!\"") { UseShellExecute = false });
         }
 
-        public const string UpdateUrl = "http://127.0.0.1:15040/";
+        public static readonly string UpdateUrl = "http://127.0.0.1:15040/";
 
         /// <summary>Where the device of that tab and framing listens: a port, or the port path to type.</summary>
         public static string Device(string tab, string framing)
