@@ -20,6 +20,9 @@ namespace calraDor.Tests
             Directory.CreateDirectory(Dir);
             foreach (var line in new[] { "rtu", "ascii", "silent" })
                 Start("socat", $"pty,raw,echo=0,link={Dir}/{line}A pty,raw,echo=0,link={Dir}/{line}B");
+            while (!File.Exists($"{Dir}/asciiB") || !File.Exists($"{Dir}/rtuB")) Thread.Sleep(50);
+            Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial rtu {Dir}/rtuB");
+            Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial ascii {Dir}/asciiB");
             for (int i = 0; i < 3; i++)
             {
                 Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py tcp {framings[i]} {15020 + i}");
@@ -30,14 +33,13 @@ namespace calraDor.Tests
             File.Copy($"{Root}/stubs/update/ver.txt", $"{Dir}/update/ver.txt");
             File.WriteAllText($"{Dir}/update/new.txt", "2.1.0\n");
             Start("/usr/bin/python3", $"-m http.server 15040 --bind 127.0.0.1 --directory {Dir}/update");
-            while (!File.Exists($"{Dir}/asciiB") || !File.Exists($"{Dir}/rtuB")) Thread.Sleep(50);
-            Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial rtu {Dir}/rtuB");
-            Start("/usr/bin/python3", $"{Root}/stubs/modbus_device.py serial ascii {Dir}/asciiB");
-            for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(100))
-            {
-                try { new System.Net.Sockets.TcpClient("127.0.0.1", 15022).Close(); new System.Net.Sockets.TcpClient("127.0.0.1", 15040).Close(); break; }
-                catch (Exception) { }
-            }
+            // Started last, the TCP devices and the update server answering means the rest are up too.
+            foreach (var port in new[] { 15020, 15021, 15022, 15040 })
+                for (var end = DateTime.Now.AddSeconds(20); DateTime.Now < end; Thread.Sleep(100))
+                {
+                    try { new System.Net.Sockets.TcpClient("127.0.0.1", port).Close(); break; }
+                    catch (Exception) { }
+                }
             Thread.Sleep(1000);
         }
 

@@ -73,7 +73,7 @@ namespace calraDor.Tests
                     done.Set();
                 }
             });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromMinutes(1))) throw new TimeoutException("the UI thread is stuck: " + string.Join(";", Seen));
             if (error != null) throw new Exception(error.Message, error);
         }
 
