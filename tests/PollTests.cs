@@ -8,10 +8,7 @@ namespace calraDor.Tests
     {
         static void Add(Form1 f, string tab, string radio, string where, string frame)
         {
-            f.C<TabControl>("uiTabControl1").SelectedIndex = tab == "serial" ? 0 : tab == "tcp" ? 1 : 2;
-            f.C<RadioButton>(radio).Checked = true;
-            f.C<Control>(tab == "serial" ? "uiCbx_serialPort" : $"uiTbx_{tab}Port").Text = where;
-            f.C<Control>($"uiRtbx_{tab}Send").Text = frame;
+            f.Fill(tab, radio, where, frame);
             f.C<Button>($"uiBtn_{tab}Add").PerformClick();
         }
 

@@ -8,12 +8,9 @@ namespace calraDor.Tests
     public class SendTests
     {
         /// <summary>Types the frame into the tab, as the user would, presses send and waits for the tab to come back on.</summary>
-        public static void Send(Form1 f, string tab, string radio, string where, string frame)
+        static void Send(Form1 f, string tab, string radio, string where, string frame)
         {
-            f.C<TabControl>("uiTabControl1").SelectedIndex = tab == "serial" ? 0 : tab == "tcp" ? 1 : 2;
-            f.C<RadioButton>(radio).Checked = true;
-            f.C<Control>(tab == "serial" ? "uiCbx_serialPort" : $"uiTbx_{tab}Port").Text = where;
-            f.C<Control>($"uiRtbx_{tab}Send").Text = frame;
+            f.Fill(tab, radio, where, frame);
             f.C<Button>($"uiBtn_{tab}Send").PerformClick();
             Assert.True(Ui.Pump(() => f.C<Control>($"uiGbx_{tab}Create").Enabled && f.C<Control>($"uiGbx_{tab}Set").Enabled), string.Join(";", Ui.Seen) + "/" + f.Text($"uiRtbx_{tab}Sending"));
         }
@@ -24,7 +21,7 @@ namespace calraDor.Tests
             return char.IsLetter(framing[0]) ? Peers.Device(tab, framing) : framing;
         }
 
-        public static bool Tip(string text)
+        static bool Tip(string text)
         {
             return Application.OpenForms.Cast<Form>().Any(t => t.Text == text);
         }
@@ -120,7 +117,7 @@ namespace calraDor.Tests
         {
             Ui.Run(f =>
             {
-                f.C<RadioButton>(radio).Checked = true;
+                f.Fill(tab, radio, Peers.Device(tab, framing), "");
                 bool stationOn = false;
                 Ui.OnDialog = d =>
                 {
@@ -132,7 +129,6 @@ namespace calraDor.Tests
                     ((Control)Ui.Field(d, "uiRtbx_Data")).Text = data;
                     ((Button)Ui.Field(d, "uiBtn_Create")).PerformClick();
                 };
-                f.C<TabControl>("uiTabControl1").SelectedIndex = tab == "serial" ? 0 : tab == "tcp" ? 1 : 2;
                 f.C<Button>($"uiBtn_{tab}Msg").PerformClick();
                 Assert.Equal(frame, f.Text($"uiRtbx_{tab}Send"));
                 Assert.Equal(tab == "serial", stationOn);

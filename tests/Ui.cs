@@ -105,6 +105,15 @@ namespace calraDor.Tests
             return (T)Field(f, name);
         }
 
+        /// <summary>Selects the tab and fills in its protocol, port (or port path) and frame, as the user would.</summary>
+        public static void Fill(this Form1 f, string tab, string radio, string where, string frame)
+        {
+            f.C<TabControl>("uiTabControl1").SelectedIndex = tab == "serial" ? 0 : tab == "tcp" ? 1 : 2;
+            f.C<RadioButton>(radio).Checked = true;
+            f.C<Control>(tab == "serial" ? "uiCbx_serialPort" : $"uiTbx_{tab}Port").Text = where;
+            f.C<Control>($"uiRtbx_{tab}Send").Text = frame;
+        }
+
         public static string Text(this Form1 f, string name)
         {
             return f.C<Control>(name).Text;
