@@ -12,7 +12,7 @@ using Xunit;
 namespace calraDor.Tests
 {
     /// <summary>
-    /// Runs a test on its own UI thread with a shown Form1, pumps its messages, and answers the
+    /// Runs each test on the one UI thread with a shown Form1, pumps its messages, and answers the
     /// modal dialogs it opens.
     /// </summary>
     static class Ui
