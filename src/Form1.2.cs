@@ -90,6 +90,7 @@ namespace calraDor
 
         private async void uiBtn_tcpSend_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(uiTbx_tcpPort.Text, out var port)) { ShowError("端口格式错误！", "错误"); return; }
             uiRtbx_tcpSending.Clear();
             uiRtbx_tcpResult.Clear();
             uiRtbx_tcpResultValue.Clear();
@@ -97,9 +98,9 @@ namespace calraDor
             RESULT re;
             // Same flow as the serial send, with three radios. The last branch is plain Modbus
             // TCP.
-            if (uiRbn_tcpRtu.Checked) re = await TcpSend(uiTbx_tcpIp.Text, int.Parse(uiTbx_tcpPort.Text), "ModBusTcp/Rtu", ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text));
-            else if (uiRbn_tcpAscii.Checked) re = await TcpSend(uiTbx_tcpIp.Text, int.Parse(uiTbx_tcpPort.Text), "ModBusTcp/Ascii", ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text));
-            else re = await TcpSend(uiTbx_tcpIp.Text, int.Parse(uiTbx_tcpPort.Text), "ModBusTcp", ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text));
+            if (uiRbn_tcpRtu.Checked) re = await TcpSend(uiTbx_tcpIp.Text, port, "ModBusTcp/Rtu", ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text));
+            else if (uiRbn_tcpAscii.Checked) re = await TcpSend(uiTbx_tcpIp.Text, port, "ModBusTcp/Ascii", ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text));
+            else re = await TcpSend(uiTbx_tcpIp.Text, port, "ModBusTcp", ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text));
 
             if (re.ShowMsg != "") ShowError(re.ShowMsg, "错误");
             else if (re.Err)
@@ -119,14 +120,15 @@ namespace calraDor
 
         private async void uiBtn_udpSend_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(uiTbx_udpPort.Text, out var port)) { ShowError("端口格式错误！", "错误"); return; }
             uiRtbx_udpSending.Clear();
             uiRtbx_udpResult.Clear();
             uiRtbx_udpResultValue.Clear();
             UdpEnableTrue(false);
             RESULT re;
-            if (uiRbn_udpRtu.Checked) re = await UdpSend(uiTbx_udpIp.Text, int.Parse(uiTbx_udpPort.Text), "ModBusUdp/Rtu", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
-            else if (uiRbn_udpAscii.Checked) re = await UdpSend(uiTbx_udpIp.Text, int.Parse(uiTbx_udpPort.Text), "ModBusUdp/Ascii", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
-            else re = await UdpSend(uiTbx_udpIp.Text, int.Parse(uiTbx_udpPort.Text), "ModBusUdp", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
+            if (uiRbn_udpRtu.Checked) re = await UdpSend(uiTbx_udpIp.Text, port, "ModBusUdp/Rtu", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
+            else if (uiRbn_udpAscii.Checked) re = await UdpSend(uiTbx_udpIp.Text, port, "ModBusUdp/Ascii", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
+            else re = await UdpSend(uiTbx_udpIp.Text, port, "ModBusUdp", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
             if (re.ShowMsg != "") ShowError(re.ShowMsg, "错误");
             else if (re.Err)
             {
@@ -400,6 +402,7 @@ namespace calraDor
             if (allPoll.Count > 17) ShowError("当前轮询队列已满!", "错误");
             else
             {
+                if (!int.TryParse(uiTbx_tcpPort.Text, out var port)) { ShowError("端口格式错误！", "错误"); return; }
                 POLL pp = new POLL { MsgStr = ModBusCon.RemoveSpace(uiRtbx_tcpSend.Text) };
                 if (uiRbn_tcpRtu.Checked)
                 {
@@ -421,7 +424,7 @@ namespace calraDor
                         return;
                     }
                     pp.Ip = uiTbx_tcpIp.Text;
-                    pp.Port = int.Parse(uiTbx_tcpPort.Text);
+                    pp.Port = port;
                     pp.Protocol = "ModBusTcp/Rtu";
                 }
                 else if (uiRbn_tcpAscii.Checked)
@@ -447,7 +450,7 @@ namespace calraDor
                         return;
                     }
                     pp.Ip = uiTbx_tcpIp.Text;
-                    pp.Port = int.Parse(uiTbx_tcpPort.Text);
+                    pp.Port = port;
                     pp.Protocol = "ModBusTcp/Ascii";
                 }
                 else if (uiRbn_tcp.Checked)
@@ -468,7 +471,7 @@ namespace calraDor
                         return;
                     }
                     pp.Ip = uiTbx_tcpIp.Text;
-                    pp.Port = int.Parse(uiTbx_tcpPort.Text);
+                    pp.Port = port;
                     pp.Protocol = "ModBusTcp";
                 }
                 allPoll.Add(pp);

@@ -36,6 +36,7 @@ namespace calraDor
             }
             else
             {
+                if (!int.TryParse(uiTbx_udpPort.Text, out var port)) { ShowError("端口格式错误！"); return; }
                 POLL p = new POLL();
 
                 // Spaces are stripped before any parse or check, so spaced hex input is accepted.
@@ -61,7 +62,7 @@ namespace calraDor
                     }
 
                     p.Ip = uiTbx_udpIp.Text;
-                    p.Port = int.Parse(uiTbx_udpPort.Text);
+                    p.Port = port;
                     p.Protocol = "ModBusUdp/Rtu";
                 }
                 else if (uiRbn_udpAscii.Checked == true)
@@ -92,7 +93,7 @@ namespace calraDor
                         return;
                     }
                     p.Ip = uiTbx_udpIp.Text;
-                    p.Port = int.Parse(uiTbx_udpPort.Text);
+                    p.Port = port;
                     p.Protocol = "ModBusUdp/Ascii";
 
                 }
@@ -116,7 +117,7 @@ namespace calraDor
                         return;
                     }
                     p.Ip = uiTbx_udpIp.Text;
-                    p.Port = int.Parse(uiTbx_udpPort.Text);
+                    p.Port = port;
                     p.Protocol = "ModBusUdp";
                 }
 

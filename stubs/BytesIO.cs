@@ -43,7 +43,8 @@ namespace STTech.BytesIO.Tcp
         public override async Task ConnectAsync(int timeoutMs)
         {
             var c = new System.Net.Sockets.TcpClient();
-            var connect = c.ConnectAsync(Host, Port);
+            // Task.Run turns a port out of range, thrown at once, into a failed connect too.
+            var connect = Task.Run(() => c.ConnectAsync(Host, Port));
             if (await Task.WhenAny(connect, Task.Delay(timeoutMs)) != connect || connect.IsFaulted)
             {
                 c.Close();

@@ -46,7 +46,8 @@ namespace calraDor.Tests
                 Add(f, "tcp", "uiRbn_tcp", "1502", "00 00 00 01 00 06 01 03 00 00 00 01");
                 Add(f, "udp", "uiRbn_udpRtu", "1503", "01 09 00 00 00 01");
                 Add(f, "udp", "uiRbn_udpAscii", "1503", ":01 03 00");
-                Assert.Equal(new[] { "错误:报文格式错误！必须以 : 开头", "错误:TCP报文标识符必须为ModBus协议标识!请检查后重试!", "错误:错误的操作码!", "错误:报文格式错误！必须以 : 开头连接一段16进制字符串" }, Ui.Seen);
+                Add(f, "udp", "uiRbn_udpRtu", "", "01 03 00 00 00 01");
+                Assert.Equal(new[] { "错误:报文格式错误！必须以 : 开头", "错误:TCP报文标识符必须为ModBus协议标识!请检查后重试!", "错误:错误的操作码!", "错误:报文格式错误！必须以 : 开头连接一段16进制字符串", "错误:端口格式错误！" }, Ui.Seen);
                 Assert.Equal(8, grid.Rows.Count);
 
                 for (int i = 8; i < 18; i++) Add(f, "tcp", "uiRbn_tcp", "1502", "00 00 00 00 00 06 01 03 00 00 00 01");

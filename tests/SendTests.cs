@@ -62,6 +62,7 @@ namespace calraDor.Tests
         [InlineData("tcp", "uiRbn_tcpAscii", "ascii", "", "报文格式错误！必须以 : 开头连接一段16进制字符串")]
         [InlineData("tcp", "uiRbn_tcp", "socket", "00 00 00 01 00 06 01 03 00 00 00 01", "TCP报文标识符必须为ModBus协议标识!请检查后重试!")]
         [InlineData("tcp", "uiRbn_tcp", "15029", "00 00 00 00 00 06 01 03 00 00 00 01", "连接 127.0.0.1:15029 失败!")]
+        [InlineData("tcp", "uiRbn_tcpRtu", "5O2", "01 03 00 00 00 01", "端口格式错误！")]
         [InlineData("udp", "uiRbn_udpAscii", "ascii", "01 03 00 00 00 01", "报文格式错误！必须以 : 开头")]
         [InlineData("udp", "uiRbn_udpRtu", "rtu", "01 03 00 00 07 D1", "操作个数不能大于125!")]
         [InlineData("udp", "uiRbn_udp", "socket", "00 00 00 00 00 06 01 07 00 00 00 01", "错误的操作码!")]
