@@ -250,7 +250,12 @@ namespace calraDor
 
                 allPollAfoot = false;
             }
-            catch { }
+            catch
+            {
+                // A tick that throws ends polling, and the form is restored as Stop leaves it.
+                allPollBool = allPollAfoot = false;
+                uiBtn_serialPollStart.Enabled = uiBtn_serialPollClear.Enabled = uiBtn_serialZoom.Enabled = uiBtn_serialPollStop.Enabled = true;
+            }
         }
 
         private void uiBtn_serialPollStart_Click(object sender, EventArgs e)
