@@ -71,7 +71,7 @@ namespace calraDor
         /// <returns></returns>
         public static bool CheckHex(string str)
         {
-            if (Regex.IsMatch(str, "^[0-9A-Fa-f]"))
+            if (Regex.IsMatch(str, "^[0-9A-Fa-f]+$"))
             {
                 return true;
 
@@ -621,11 +621,11 @@ namespace calraDor
             var mesasciihexstr = messageascii.EncodeToString("ASCII");//转换为ASCII字符串类型
             // An ASCII reply must start with ':' and end with CR LF. Both are checked before hex
             // decoding.
-            if (mesasciihexstr[0] != ':')
+            if (mesasciihexstr == "" || mesasciihexstr[0] != ':')
             {
                 return new string[] { op + " 返回的数据头错误!()", "" };
             }
-            if (mesasciihexstr.Substring(mesasciihexstr.Length - 2, 2) != "\r\n")
+            if (mesasciihexstr.Length < 2 || mesasciihexstr.Substring(mesasciihexstr.Length - 2, 2) != "\r\n")
             {
                 return new string[] { op + "返回的数据尾错误!", "" };
             }

@@ -70,8 +70,8 @@ namespace calraDor
         /// <returns></returns>
         public static bool CheckHex(string str)
         {
-            // Only the first character is tested, so "0Z" passes and an empty string fails.
-            if (System.Text.RegularExpressions.Regex.IsMatch(str, "^[0-9A-Fa-f]"))
+            // Every character must be a hex digit; an empty string fails.
+            if (System.Text.RegularExpressions.Regex.IsMatch(str, "^[0-9A-Fa-f]+$"))
             {
                  return true;
             }
@@ -665,11 +665,11 @@ namespace calraDor
             var message1 = messageascii.EncodeToString("ASCII");
             // An ASCII reply must start with ':' and end with CR LF. RemoveSpace then strips the
             // CR LF and any spaces before hex decoding.
-            if (message1[0]!=':')
+            if (message1 == "" || message1[0]!=':')
             {
                 return new string[] { $"{receivetype} 返回的数据头错误", "" };//报文头没有':'
             }
-            if (message1.Substring(message1.Length - 2, 2) != "\r\n")
+            if (message1.Length < 2 || message1.Substring(message1.Length - 2, 2) != "\r\n")
             {
                 return new string[] { $"{receivetype}返回的数据尾错误", "" };//报文尾没有换行符
             }

@@ -75,6 +75,8 @@ namespace calraDor.Tests
         [InlineData("rtu", 6, 1, "01 06 00 01 00 03 98 0B", "写入数据成功", " ")]
         [InlineData("ascii", 3, 1, "010302000AF0\r\n", "读取数据 返回的数据头错误", "")]
         [InlineData("ascii", 3, 1, ":010302000AF0", "读取数据返回的数据尾错误", "")]
+        [InlineData("ascii", 3, 1, "", "读取数据 返回的数据头错误", "")]
+        [InlineData("ascii", 3, 1, ":", "读取数据返回的数据尾错误", "")]
         [InlineData("ascii", 3, 1, ":010302F0\r\n", "读取数据 返回的数据错误0", "")]
         [InlineData("ascii", 3, 1, ":018302007A\r\n", "读取数据 返回的数据错误1", "")]
         [InlineData("ascii", 4, 1, ":010302000AF0\r\n", "读取数据返回的数据错误3", "")]
@@ -99,13 +101,15 @@ namespace calraDor.Tests
         }
 
         [Fact]
-        public void ValueTextConvertsBetweenDecimalAndHexAndSpacesAreRemoved()
+        public void ValueTextConvertsBetweenDecimalAndHexSpacesAreRemovedAndHexIsChecked()
         {
             Assert.Equal("0A,FF,1000", ModBusCon.To16("10,255,4096"));
             Assert.Equal("10,255,4096", ModBusCon.To10("0A,FF,1000"));
             Assert.Equal(" ", ModBusCon.To16(" "));
             Assert.Equal("", ModBusCon.To10(""));
             Assert.Equal("010300\t0A", ModBusCon.RemoveSpace("01 03\r\n00\t0A"));
+            Assert.True(ModBusCon.CheckHex("0aFF"));
+            Assert.False(ModBusCon.CheckHex("0Z"));
         }
     }
 }
