@@ -297,9 +297,10 @@ namespace calraDor
             mybytes.AddRange(addressbytes);
             mybytes.AddRange(quantitybytes);
 
-            // This builds the same ':'-prefixed string as the ASCII read, with no header or check
-            // bytes added.
-            str = ':' + mybytes.ToHexString("{0:X2}").Trim();//此处返回str时不添加校验值
+            // The MBAP header (transaction 0, protocol 0, the length of what follows) goes before
+            // the station byte, and the frame is spaced hex with no check bytes.
+            mybytes.InsertRange(0, new byte[] { 0x00, 0x00, 0x00, 0x00, (byte)(mybytes.Count >> 8), (byte)(mybytes.Count & 0xFF) });
+            str = mybytes.ToHexString("{0:X2} ").Trim();
 
             return str;
         }
@@ -517,9 +518,9 @@ namespace calraDor
                     break;
             }
 
-            // This builds the same ':'-prefixed string as the ASCII write, with no check bytes
-            // added.
-            str = ':' + mybytes.ToHexString("{0:X2}").Trim();//此处返回str时不添加校验值
+            // The MBAP header goes before the station byte, as for the TCP read.
+            mybytes.InsertRange(0, new byte[] { 0x00, 0x00, 0x00, 0x00, (byte)(mybytes.Count >> 8), (byte)(mybytes.Count & 0xFF) });
+            str = mybytes.ToHexString("{0:X2} ").Trim();
 
             return str;
         }
