@@ -237,13 +237,14 @@ namespace calraDor
 
         private void uiLbl_ver_MouseMove(object sender, MouseEventArgs e)
         {
-            // The window moves only when this form's Parent is a Form.
-            if (this.Parent is Form ff)
+            // The window that holds the label moves; the label's own place in the form is taken
+            // off too, so the point grabbed stays under the cursor.
+            if (this.TopLevelControl is Form ff)
             {
                 if (e.Button == MouseButtons.Left)
                 {
                     Point p = MousePosition;
-                    p.Offset(CPoint.X, CPoint.Y);
+                    p.Offset(CPoint.X - uiLbl_ver.Left, CPoint.Y - uiLbl_ver.Top);
                     ff.DesktopLocation = p;
                 }
             }
@@ -298,8 +299,8 @@ namespace calraDor
             else if (uiRbn_tcpAscii.Checked) frm_msg.xieYi = "ascii";
             else frm_msg.xieYi = "tcp";
             frm_msg.zhanHao = false;
-            frm_msg.Top = this.Top + uiTabControl1.Top + uiGbx_serialCreate.Top + uiBtn_serialMsg.Top + uiBtn_serialMsg.Height;
-            frm_msg.Left = this.Left + uiTabControl1.Left + uiGbx_serialCreate.Left + uiBtn_serialMsg.Left + uiBtn_serialMsg.Width;
+            frm_msg.Top = this.Top + uiTabControl1.Top + uiGbx_tcpCreate.Top + uiBtn_tcpMsg.Top + uiBtn_tcpMsg.Height;
+            frm_msg.Left = this.Left + uiTabControl1.Left + uiGbx_tcpCreate.Left + uiBtn_tcpMsg.Left + uiBtn_tcpMsg.Width;
             if (frm_msg.ShowDialog() == DialogResult.OK)
             {
                 uiRtbx_tcpSend.Text = frm_msg.msg;
@@ -312,8 +313,8 @@ namespace calraDor
             else if (uiRbn_udpAscii.Checked) frm_msg.xieYi = "ascii";
             else frm_msg.xieYi = "tcp";
             frm_msg.zhanHao = false;
-            frm_msg.Top = this.Top + uiTabControl1.Top + uiGbx_serialCreate.Top + uiBtn_serialMsg.Top + uiBtn_serialMsg.Height;
-            frm_msg.Left = this.Left + uiTabControl1.Left + uiGbx_serialCreate.Left + uiBtn_serialMsg.Left + uiBtn_serialMsg.Width;
+            frm_msg.Top = this.Top + uiTabControl1.Top + uiGbx_udpCreate.Top + uiBtn_udpMsg.Top + uiBtn_udpMsg.Height;
+            frm_msg.Left = this.Left + uiTabControl1.Left + uiGbx_udpCreate.Left + uiBtn_udpMsg.Left + uiBtn_udpMsg.Width;
             if (frm_msg.ShowDialog() == DialogResult.OK)
             {
                 uiRtbx_udpSend.Text = frm_msg.msg;

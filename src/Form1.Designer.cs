@@ -176,7 +176,6 @@ namespace calraDor
             this.uiLbl_ver.Size = new System.Drawing.Size(120, 20);
             this.uiLbl_ver.TabIndex = 1;
             this.uiLbl_ver.Text = "程序版本:2.0.20221020b";
-            this.uiLbl_ver.Click += new System.EventHandler(this.uiLbl_ver_Click);
             this.uiLbl_ver.MouseDown += new System.Windows.Forms.MouseEventHandler(this.uiLbl_ver_MouseDown);
             this.uiLbl_ver.MouseMove += new System.Windows.Forms.MouseEventHandler(this.uiLbl_ver_MouseMove);
             this.uiLbl_ver.MouseUp += new System.Windows.Forms.MouseEventHandler(this.uiLbl_ver_MouseUp);

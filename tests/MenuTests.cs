@@ -76,7 +76,7 @@ namespace calraDor.Tests
                 var ver = f.C<Label>("uiLbl_ver");
                 Assert.Equal("程序版本:2.0.20221020b", ver.Text);
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ver, new object[] { System.EventArgs.Empty });
-                Assert.Equal("65535", f.Text("uiRtbx_tcpResultValue"));
+                Assert.Equal("", f.Text("uiRtbx_tcpResultValue"));
                 typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ver, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 7, 3, 0) });
                 Assert.Equal(new System.Drawing.Point(-7, -3), Ui.Field(f, "CPoint"));
             });
