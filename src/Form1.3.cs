@@ -252,7 +252,8 @@ namespace calraDor
             }
             catch
             {
-                // A tick that throws ends polling, and the form is restored as Stop leaves it.
+                // A tick that throws ends polling: the buttons come back as after Stop, and the
+                // marker stays on the entry that failed.
                 allPollBool = allPollAfoot = false;
                 uiBtn_serialPollStart.Enabled = uiBtn_serialPollClear.Enabled = uiBtn_serialZoom.Enabled = uiBtn_serialPollStop.Enabled = true;
             }
