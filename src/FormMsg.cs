@@ -37,14 +37,14 @@ namespace calraDor
         }
 
         //创建读状态字
-        private void CreateReade()
+        private void CreateRead()
         {
 
             byte station;
             // These offsets place the error tip near the offending control: the form position plus
             // a margin, added to the control's own position.
-            int asd = Left + 40;
-            int asd1 = Top + 80;
+            int tipLeft = Left + 40;
+            int tipTop = Top + 80;
             try
             {
                 // byte.Parse throws for non-numeric text or text outside 0-255. Zero parses and is
@@ -52,13 +52,13 @@ namespace calraDor
                 station = byte.Parse(uiTbx_Station.Text);
                 if (station < 1)
                 {
-                    UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + asd, uiTbx_Station.Top + asd1));
+                    UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + tipLeft, uiTbx_Station.Top + tipTop));
                     return;
                 }
             }
             catch (Exception)
             {
-                UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + asd, uiTbx_Station.Top + asd1));
+                UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + tipLeft, uiTbx_Station.Top + tipTop));
                 return;
             }
 
@@ -73,7 +73,7 @@ namespace calraDor
             }
             catch (Exception)
             {
-                UIMessageTip.ShowError("起始地址只能介于 0-65535 之间!", 1000, false, new Point(uiTbx_StartAddress.Left + asd, uiTbx_StartAddress.Top + asd1));
+                UIMessageTip.ShowError("起始地址只能介于 0-65535 之间!", 1000, false, new Point(uiTbx_StartAddress.Left + tipLeft, uiTbx_StartAddress.Top + tipTop));
                 return;
             }
             try
@@ -85,19 +85,19 @@ namespace calraDor
                 // codes 01 and 02.
                 if ((1 == code || 2 == code) && quantity > 2000 || quantity < 1)
                 {
-                    UIMessageTip.ShowError("操作个数 介于 1-2000 之间!", 1000, false, new Point(uiTbx_Quantity.Left + asd, uiTbx_Quantity.Top + asd1));
+                    UIMessageTip.ShowError("操作个数 介于 1-2000 之间!", 1000, false, new Point(uiTbx_Quantity.Left + tipLeft, uiTbx_Quantity.Top + tipTop));
                     return;
                 }
                 if ((3 == code || 4 == code) && (quantity > 125 || quantity < 1))
                 {
-                    UIMessageTip.ShowError("操作个数 介于 1-125 之间!", 1000, false, new Point(uiTbx_Quantity.Left + asd, uiTbx_Quantity.Top + asd1));
+                    UIMessageTip.ShowError("操作个数 介于 1-125 之间!", 1000, false, new Point(uiTbx_Quantity.Left + tipLeft, uiTbx_Quantity.Top + tipTop));
                     return;
                 }
 
             }
             catch (Exception)
             {
-                UIMessageTip.ShowError("操作个数 输入错误!", 1000, false, new Point(uiTbx_Quantity.Left + asd, uiTbx_Quantity.Top + asd1));
+                UIMessageTip.ShowError("操作个数 输入错误!", 1000, false, new Point(uiTbx_Quantity.Left + tipLeft, uiTbx_Quantity.Top + tipTop));
                 return;
             }
             // The override comes after validation, so the station text must still parse as 1-255
@@ -133,20 +133,20 @@ namespace calraDor
             byte station, code;
             ushort start, quantity = 0;
             ushort[] datas = null;
-            int asd = Left + 40;
-            int asd1 = Top + 80;
+            int tipLeft = Left + 40;
+            int tipTop = Top + 80;
             try
             {
                 station = byte.Parse(uiTbx_Station.Text);
                 if (station < 1)
                 {
-                    UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + asd, uiTbx_Station.Top + asd1));
+                    UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + tipLeft, uiTbx_Station.Top + tipTop));
                     return;
                 }
             }
             catch (Exception)
             {
-                UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + asd, uiTbx_Station.Top + asd1));
+                UIMessageTip.ShowError("站号只能介于 1-255 之间!", 1000, false, new Point(uiTbx_Station.Left + tipLeft, uiTbx_Station.Top + tipTop));
                 return;
             }
             code = op_code[uiCbx_Option.SelectedIndex];
@@ -156,7 +156,7 @@ namespace calraDor
             }
             catch (Exception)
             {
-                UIMessageTip.ShowError("起始地址只能介于 0-65535 之间!", 1000, false, new Point(uiTbx_StartAddress.Left + asd, uiTbx_StartAddress.Top + asd1));
+                UIMessageTip.ShowError("起始地址只能介于 0-65535 之间!", 1000, false, new Point(uiTbx_StartAddress.Left + tipLeft, uiTbx_StartAddress.Top + tipTop));
                 return;
             }
             // For write codes the quantity comes from the data, not from the quantity box, which
@@ -168,7 +168,7 @@ namespace calraDor
                     if (uiRtbx_Data.Text.Trim() != "0"
                     && uiRtbx_Data.Text.Trim() != "1")
                     {
-                        UIMessageTip.ShowError("写入数据只能为一个 0或1 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                        UIMessageTip.ShowError("写入数据只能为一个 0或1 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                         return;
                     }
                     quantity = 1;
@@ -180,8 +180,7 @@ namespace calraDor
                         var n = ushort.Parse(uiRtbx_Data.Text.Trim());
                         if (n > 65535 || n < 0)
                         {
-                            Point pos = this.PointToScreen(new Point(uiTbx_Station.Left, uiTbx_Station.Top));
-                            UIMessageTip.ShowError("写入数据只能为一个且介于 0-65535 之间!", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                            UIMessageTip.ShowError("写入数据只能为一个且介于 0-65535 之间!", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                             return;
                         }
                         quantity = 1;
@@ -189,8 +188,7 @@ namespace calraDor
                     }
                     catch (Exception)
                     {
-                        Point pos = this.PointToScreen(new Point(uiTbx_Station.Left, uiTbx_Station.Top));
-                        UIMessageTip.ShowError("写入数据只能为一个且介于 0-65535 之间!", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                        UIMessageTip.ShowError("写入数据只能为一个且介于 0-65535 之间!", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                         return;
                     }
                     break;
@@ -203,19 +201,19 @@ namespace calraDor
                         datas = uiRtbx_Data.Text.Trim().Split(',').Select(p => ushort.Parse(p)).ToArray();
                         if (datas.Where(p => p != 0 && p != 1).Count() > 0)
                         {
-                            UIMessageTip.ShowError("写入数据只能是 0或1 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                            UIMessageTip.ShowError("写入数据只能是 0或1 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                             return;
                         }
                         quantity = (ushort)datas.Count();
                         if (quantity > 2000 || quantity < 1)
                         {
-                            UIMessageTip.ShowError("写入数据个数只能介于 1-2000 之间 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                            UIMessageTip.ShowError("写入数据个数只能介于 1-2000 之间 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                             return;
                         }
                     }
                     catch (Exception)
                     {
-                        UIMessageTip.ShowError("写入数据只能是 0或1 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                        UIMessageTip.ShowError("写入数据只能是 0或1 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                         return;
                     }
                     break;
@@ -227,19 +225,19 @@ namespace calraDor
                         datas = uiRtbx_Data.Text.Trim().Split(',').Select(p => ushort.Parse(p)).ToArray();
                         if (datas.Where(p => p < 0).Count() > 0)
                         {
-                            UIMessageTip.ShowError("写入数据只能介于 0-65535 之间 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                            UIMessageTip.ShowError("写入数据只能介于 0-65535 之间 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                             return;
                         }
                         quantity = (ushort)datas.Count();
                         if (quantity > 125 || quantity < 1)
                         {
-                            UIMessageTip.ShowError("写入数据个数只能介于 1-125 之间 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                            UIMessageTip.ShowError("写入数据个数只能介于 1-125 之间 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                             return;
                         }
                     }
                     catch (Exception)
                     {
-                        UIMessageTip.ShowError("写入数据只能介于 0-65535 之间 !", 1000, false, new Point(uiRtbx_Data.Left + asd + 100, uiRtbx_Data.Top + asd1));
+                        UIMessageTip.ShowError("写入数据只能介于 0-65535 之间 !", 1000, false, new Point(uiRtbx_Data.Left + tipLeft + 100, uiRtbx_Data.Top + tipTop));
                         return;
                     }
                     break;
@@ -271,7 +269,7 @@ namespace calraDor
             // Indexes 0-3 are the read codes 01H-04H; everything after is a write.
             if (uiCbx_Option.SelectedIndex < 4)
             {
-                CreateReade();
+                CreateRead();
             }
             else
             {
