@@ -16,24 +16,23 @@ namespace calraDor
         private void Form1_Load(object sender, EventArgs e)
         {
             InitTimer();
-            // Both widths are derived from uiBtn_serialZoom's position, and width2 is always
-            // width1 plus 200.
-            width1 = uiPanel_right.Left + uiBtn_serialZoom.Left + uiBtn_serialZoom.Width + 100;
-            width2 = uiPanel_right.Left + uiBtn_serialZoom.Left + uiBtn_serialZoom.Width + 100 + 200;
-            left2 = uiTabControl1.Left + uiTabControl1.Width;
+            // Both widths are derived from uiBtn_serialZoom's position; unfolded adds 200.
+            widthFolded = uiPanel_right.Left + uiBtn_serialZoom.Left + uiBtn_serialZoom.Width + 100;
+            widthUnfolded = widthFolded + 200;
+            leftFolded = uiTabControl1.Left + uiTabControl1.Width;
             uiGbx_Poll.Left = uiBtn_serialZoom.Left + uiBtn_serialZoom.Width + 4;
             uiDgvw_Poll.Left = 4;
-            // Called only after width1, width2 and left2 have been computed above.
+            // Called only after widthFolded, widthUnfolded and leftFolded have been computed above.
             SerialWidthZoom(1);
-            // With width2 = 900 and a button width of 100, Start lands at (900-50-300)/2-50 = 225,
-            // Stop at 375 and Clear at 525, each 50 px past the previous button.
-            uiBtn_serialPollStart.Left = (width2 - 50 - uiBtn_serialPollStart.Width * 3) / 2 - 50;
+            // With widthUnfolded = 900 and a button width of 100, Start lands at
+            // (900-50-300)/2-50 = 225, Stop at 375 and Clear at 525, each 50 px past the previous.
+            uiBtn_serialPollStart.Left = (widthUnfolded - 50 - uiBtn_serialPollStart.Width * 3) / 2 - 50;
             uiBtn_serialPollStop.Left = uiBtn_serialPollStart.Left + uiBtn_serialPollStart.Width + 50;
             uiBtn_serialPollClear.Left = uiBtn_serialPollStop.Left + uiBtn_serialPollStop.Width + 50;
             uiLbl_ver.Top = 13;
             // Keeps the version label 60 px in from the form's right edge.
             uiLbl_ver.Left = this.Width - uiLbl_ver.Width - 60;
-            uiLbl_ver.Text = "程序版本:2.0.20221020b";
+            uiLbl_ver.Text = "程序版本:" + app_ver;
 
             // Each SelectedIndex is set after its DataSource, since binding a DataSource selects
             // the first item.
@@ -61,7 +60,7 @@ namespace calraDor
             uiRtbx_serialSending.Clear();
             uiRtbx_serialResult.Clear();
             uiRtbx_serialResultValue.Clear();
-            SerialEnableTrue(false);
+            SerialEnable(false);
             RESULT re;
             if (uiRbn_serialRtu.Checked) re = await SerialSend(uiCbx_serialPort.Text, serialBaud[uiCbx_serialBaud.SelectedIndex], serialDataBit[uiCbx_serialDatabit.SelectedIndex], serialParity[uiCbx_serialParity.SelectedIndex], serialStopBit[uiCbx_serialStopbit.SelectedIndex], "ModBusRtu", ModBusCon.RemoveSpace(uiRtbx_serialSend.Text));
             else re = await SerialSend(uiCbx_serialPort.Text, serialBaud[uiCbx_serialBaud.SelectedIndex], serialDataBit[uiCbx_serialDatabit.SelectedIndex], serialParity[uiCbx_serialParity.SelectedIndex], serialStopBit[uiCbx_serialStopbit.SelectedIndex], "ModBusAscii", ModBusCon.RemoveSpace(uiRtbx_serialSend.Text));
@@ -85,7 +84,7 @@ namespace calraDor
                 // selected, so the box content matches the radio state.
                 uiRtbx_serialResultValue.Text = uiRb_serialReceiveValue10.Checked ? re.ResultValue : ModBusCon.To16(re.ResultValue);
             }
-            SerialEnableTrue(true);
+            SerialEnable(true);
         }
 
         private async void uiBtn_tcpSend_Click(object sender, EventArgs e)
@@ -94,7 +93,7 @@ namespace calraDor
             uiRtbx_tcpSending.Clear();
             uiRtbx_tcpResult.Clear();
             uiRtbx_tcpResultValue.Clear();
-            TcpEnableTrue(false);
+            TcpEnable(false);
             RESULT re;
             // Same flow as the serial send, with three radios. The last branch is plain Modbus
             // TCP.
@@ -115,7 +114,7 @@ namespace calraDor
                 uiRtbx_tcpResult.Text = re.Result;
                 uiRtbx_tcpResultValue.Text = uiRb_tcpReceiveValue10.Checked ? re.ResultValue : ModBusCon.To16(re.ResultValue);
             }
-            TcpEnableTrue(true);
+            TcpEnable(true);
         }
 
         private async void uiBtn_udpSend_Click(object sender, EventArgs e)
@@ -124,7 +123,7 @@ namespace calraDor
             uiRtbx_udpSending.Clear();
             uiRtbx_udpResult.Clear();
             uiRtbx_udpResultValue.Clear();
-            UdpEnableTrue(false);
+            UdpEnable(false);
             RESULT re;
             if (uiRbn_udpRtu.Checked) re = await UdpSend(uiTbx_udpIp.Text, port, "ModBusUdp/Rtu", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
             else if (uiRbn_udpAscii.Checked) re = await UdpSend(uiTbx_udpIp.Text, port, "ModBusUdp/Ascii", ModBusCon.RemoveSpace(uiRtbx_udpSend.Text));
@@ -142,7 +141,7 @@ namespace calraDor
                 uiRtbx_udpResult.Text = re.Result;
                 uiRtbx_udpResultValue.Text = uiRb_udpReceiveValue10.Checked ? re.ResultValue : ModBusCon.To16(re.ResultValue);
             }
-            UdpEnableTrue(true);
+            UdpEnable(true);
         }
 
         private void ToolStripMenuItem_up_Click(object sender, EventArgs e)

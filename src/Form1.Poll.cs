@@ -225,7 +225,7 @@ namespace calraDor
                     uiDgvw_Poll.Rows[allPollIndex].Cells[5].Value = re.Msg;
                 }
 
-                if (allPollBool)
+                if (allPollRunning)
                 {
                     allPollIndex++;
                     // After the last entry the index goes back to 0, so the queue is polled in a
@@ -254,7 +254,7 @@ namespace calraDor
             {
                 // A tick that throws ends polling: the buttons come back as after Stop, and the
                 // marker stays on the entry that failed.
-                allPollBool = allPollAfoot = false;
+                allPollRunning = allPollAfoot = false;
                 uiBtn_serialPollStart.Enabled = uiBtn_serialPollClear.Enabled = uiBtn_serialZoom.Enabled = uiBtn_serialPollStop.Enabled = true;
             }
         }
@@ -273,7 +273,7 @@ namespace calraDor
 
                 // Every start begins from the first entry, whatever index the last run stopped at.
                 allPollIndex = 0;
-                allPollBool = true;
+                allPollRunning = true;
 
                 timerPoll.Enabled = true;
 
@@ -285,10 +285,10 @@ namespace calraDor
         private void uiBtn_serialPollStop_Click(object sender, EventArgs e)
         {
             // Clicks are ignored while no polling run is active.
-            if (!allPollBool) return;
+            if (!allPollRunning) return;
 
             uiBtn_serialPollStop.Enabled = false;
-            allPollBool = false;
+            allPollRunning = false;
 
             // No send is in flight, so nothing else will restore the form. The timer is stopped
             // here, and the marker is cleared from the row the last tick pointed at.

@@ -32,11 +32,11 @@ namespace calraDor
 
         private List<POLL> allPoll = new List<POLL>();
         private int allPollIndex = 0;
-        private bool allPollBool = false;
+        private bool allPollRunning = false;
         private bool allPollAfoot = false;
         private System.Timers.Timer timerPoll;
 
-        private int width1, width2, left2;
+        private int widthFolded, widthUnfolded, leftFolded;
         private System.Drawing.Point CPoint;
 
         private string app_ver = "2.0.20221020b";
@@ -93,29 +93,29 @@ namespace calraDor
         {
             if (left == 1)
             {
-                uiPanel_right.Left = left2;
-                this.Width = width1;
+                uiPanel_right.Left = leftFolded;
+                this.Width = widthFolded;
             }
             else
             {
                 uiPanel_right.Left = 1;
-                this.Width = width2;
+                this.Width = widthUnfolded;
             }
         }
 
-        private void SerialEnableTrue(bool enable)
+        private void SerialEnable(bool enable)
         {
             uiGbx_serialSet.Enabled = enable;
             uiGbx_serialCreate.Enabled = enable;
         }
 
-        private void TcpEnableTrue(bool enable)
+        private void TcpEnable(bool enable)
         {
             uiGbx_tcpSet.Enabled = enable;
             uiGbx_tcpCreate.Enabled = enable;
         }
 
-        private void UdpEnableTrue(bool enable)
+        private void UdpEnable(bool enable)
         {
             uiGbx_udpSet.Enabled = enable;
             uiGbx_udpCreate.Enabled = enable;

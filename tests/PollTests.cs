@@ -129,13 +129,13 @@ namespace calraDor.Tests
                 var panel = f.C<Control>("uiPanel_right");
                 var tabs = f.C<Control>("uiTabControl1");
                 Assert.Equal(tabs.Right, panel.Left);
-                Assert.Equal((int)Ui.Field(f, "width1"), f.Width);
+                Assert.Equal((int)Ui.Field(f, "widthFolded"), f.Width);
                 f.C<Button>("uiBtn_serialZoom").PerformClick();
                 Assert.Equal(1, panel.Left);
-                Assert.Equal((int)Ui.Field(f, "width2"), f.Width);
+                Assert.Equal((int)Ui.Field(f, "widthUnfolded"), f.Width);
                 f.C<Button>("uiBtn_serialZoom").PerformClick();
                 Assert.Equal(tabs.Right, panel.Left);
-                Assert.Equal((int)Ui.Field(f, "width1"), f.Width);
+                Assert.Equal((int)Ui.Field(f, "widthFolded"), f.Width);
             });
         }
     }
