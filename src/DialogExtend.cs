@@ -23,7 +23,7 @@ namespace calraDor
         /// <summary>
         /// Load reads title and message, so set both before showing the dialog.
         /// </summary>
-        private void FormError_Load(object sender, EventArgs e)
+        private void DialogError_Load(object sender, EventArgs e)
         {
             this.Text = title;
 
@@ -123,7 +123,7 @@ namespace calraDor
             Text = "FormError";
             TitleColor = System.Drawing.Color.FromArgb(230, 80, 80);
             ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
-            Load += FormError_Load;
+            Load += DialogError_Load;
             ResumeLayout(false);
             PerformLayout();
         }
@@ -148,7 +148,7 @@ namespace calraDor
             InitializeComponent();
         }
 
-        private void FormSuccess_Load(object sender, EventArgs e)
+        private void DialogQuery_Load(object sender, EventArgs e)
         {
             this.Text = title;
 
@@ -304,7 +304,7 @@ namespace calraDor
             Text = "FormSuccess";
             TitleColor = System.Drawing.Color.FromArgb(220, 155, 40);
             ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
-            Load += FormSuccess_Load;
+            Load += DialogQuery_Load;
             uiTableLayoutPanel1.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();

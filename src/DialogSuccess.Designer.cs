@@ -92,7 +92,7 @@ namespace calraDor
             this.Text = "FormSuccess";
             this.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(110)))), ((int)(((byte)(190)))), ((int)(((byte)(40)))));
             this.ZoomScaleRect = new System.Drawing.Rectangle(15, 15, 800, 450);
-            this.Load += new System.EventHandler(this.FormSuccess_Load);
+            this.Load += new System.EventHandler(this.DialogSuccess_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

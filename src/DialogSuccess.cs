@@ -16,7 +16,7 @@ namespace calraDor
             InitializeComponent();
         }
 
-        private void FormSuccess_Load(object sender, EventArgs e)
+        private void DialogSuccess_Load(object sender, EventArgs e)
         {
             this.Text = title;
             uiLabel_message.Text = message;
