@@ -124,14 +124,12 @@ namespace calraDor
              * 操作寄存器或线圈起始位验证：不需要
              * 操作寄存器数量或线圈数量验证：1、2……2000H
              */
-            byte[] id = new byte[] { msg[0] };
-            byte[] function = new byte[] { msg[1] };
             // The frame holds the high byte first, so the bytes are swapped before BitConverter
             // reads them little-endian. Example: 00 0A becomes {0A, 00}, which reads as 10.
             byte[] address = new byte[] { msg[3], msg[2] };
             byte[] quantity = new byte[] { msg[5], msg[4] };
-            ushort idint = (ushort)id[0];
-            ushort functionint = (ushort)function[0];
+            ushort idint = msg[0];
+            ushort functionint = msg[1];
             ushort addressint = BitConverter.ToUInt16(address, 0);
             ushort quantityint = BitConverter.ToUInt16(quantity, 0);
             if (idint > 255)
@@ -167,12 +165,10 @@ namespace calraDor
              * 操作寄存器或线圈起始位验证：不需要
              * 操作寄存器数量或线圈数量验证：1、2……2000H
              */
-            byte[] id = new byte[] { msg[0] };
-            byte[] function = new byte[] { msg[1] };
             byte[] address = new byte[] { msg[3], msg[2] };
             byte[] quantity = new byte[] { msg[5], msg[4] };
-            ushort idint = (ushort)id[0];
-            ushort functionint = (ushort)function[0];
+            ushort idint = msg[0];
+            ushort functionint = msg[1];
             ushort addressint = BitConverter.ToUInt16(address, 0);
             ushort quantityint = BitConverter.ToUInt16(quantity, 0);
             if (idint > 255)
@@ -210,12 +206,10 @@ namespace calraDor
              * 操作寄存器或线圈起始位验证：不需要
              * 操作寄存器数量或线圈数量验证：1、2……2000H
              */
-            byte[] id = new byte[] { msg[6] };
-            byte[] function = new byte[] { msg[7] };
             byte[] address = new byte[] { msg[9], msg[8] };
             byte[] quantity = new byte[] { msg[11], msg[10] };
-            ushort idint = (ushort)id[0];
-            ushort functionint = (ushort)function[0];
+            ushort idint = msg[6];
+            ushort functionint = msg[7];
             ushort addressint = BitConverter.ToUInt16(address, 0);
             ushort quantityint = BitConverter.ToUInt16(quantity, 0);
             // Bytes 2-3 are the protocol identifier and must both be zero. The transaction
@@ -258,9 +252,6 @@ namespace calraDor
         /// <returns></returns>
         public static string CreateModBusRtuRead(byte id,byte function, ushort address, ushort quantity)
         {
-            String message = "";
-            byte idbyte = id;//站号
-            byte functionbyte = function;//功能码
             byte[] addressbyte = new byte[2];
             byte[] quantitybyte = new byte[2];
             addressbyte[0] = (byte)(address >> 8);
@@ -268,14 +259,13 @@ namespace calraDor
             quantitybyte[0] = (byte)(quantity >> 8);
             quantitybyte[1] = (byte)(quantity & 0x00FF);
             var msg = new List<byte>();
-            msg.Add(idbyte);
-            msg.Add(functionbyte);
+            msg.Add(id);
+            msg.Add(function);
             msg.AddRange(addressbyte);
             msg.AddRange(quantitybyte);
             // No checksum is appended here. Example: station 1, function 3, address 0, quantity 10
             // gives "01 03 00 00 00 0A".
-            message = msg.ToHexString("{0:X2} ").Trim();
-            return message;
+            return msg.ToHexString("{0:X2} ").Trim();
         }
 
         /// <summary>
@@ -287,9 +277,6 @@ namespace calraDor
         /// <returns></returns>
         public static string CreateModBusAsciiRead(byte id, byte function, ushort address, ushort quantity)
         {
-            String message = "";
-            byte idbyte = id;//站号
-            byte functionbyte = function;//功能码
             byte[] addressbyte = new byte[2];
             byte[] quantitybyte = new byte[2];
             addressbyte[0] = (byte)(address >> 8);
@@ -297,14 +284,13 @@ namespace calraDor
             quantitybyte[0] = (byte)(quantity >> 8);
             quantitybyte[1] = (byte)(quantity & 0x00FF);
             var msg = new List<byte>();
-            msg.Add(idbyte);
-            msg.Add(functionbyte);
+            msg.Add(id);
+            msg.Add(function);
             msg.AddRange(addressbyte);
             msg.AddRange(quantitybyte);
             // The colon is prefixed and bytes are written without separators, e.g.
             // ":01030000000A". No LRC or CR LF is added here.
-            message = ":" + msg.ToHexString("{0:X2}").Trim();
-            return message;
+            return ":" + msg.ToHexString("{0:X2}").Trim();
         }
 
         /// <summary>
@@ -316,9 +302,6 @@ namespace calraDor
         /// <returns></returns>
         public static string CreateModBusTcpRead(byte id, byte function, ushort address, ushort quantity)
         {
-            String message = "";
-            byte idbyte = id;//站号
-            byte functionbyte = function;//功能码
             byte[] addressbyte = new byte[2];
             byte[] quantitybyte = new byte[2];
             addressbyte[0] = (byte)(address >> 8);
@@ -326,8 +309,8 @@ namespace calraDor
             quantitybyte[0] = (byte)(quantity >> 8);
             quantitybyte[1] = (byte)(quantity & 0x00FF);
             var msg = new List<byte>();
-            msg.Add(idbyte);
-            msg.Add(functionbyte);
+            msg.Add(id);
+            msg.Add(function);
             msg.AddRange(addressbyte);
             msg.AddRange(quantitybyte);//站号+功能码+起始位+个数
             // The transaction identifier is always 0, so replies cannot be told apart by it.
@@ -349,8 +332,7 @@ namespace calraDor
             msg1.AddRange(length);
             msg1.AddRange(msg);
 
-            message = msg1.ToHexString("{0:X2} ").Trim();
-            return message;
+            return msg1.ToHexString("{0:X2} ").Trim();
         }
 
         /// <summary>
@@ -364,9 +346,6 @@ namespace calraDor
         /// <returns></returns>
         public static string CreateModBusRtuWrite(byte id, byte function, ushort address, ushort quantity, ushort[] shuju)
         {
-            String message = "";
-            byte idbyte = id;//站号
-            byte functionbyte = function;//功能码
             byte[] addressbyte = new byte[2];
             byte[] quantitybyte = new byte[2];
             addressbyte[0] = (byte)(address >> 8);
@@ -374,11 +353,11 @@ namespace calraDor
             quantitybyte[0] = (byte)(quantity >> 8);
             quantitybyte[1] = (byte)(quantity & 0x00FF);
             var msg = new List<byte>();
-            msg.Add(idbyte);
-            msg.Add(functionbyte);
+            msg.Add(id);
+            msg.Add(function);
             msg.AddRange(addressbyte);
 
-            switch (functionbyte)
+            switch (function)
             {
                 case 0x05:
                     // Only a value of 1 switches the coil on (FF 00). Any other value sends 00 00.
@@ -421,8 +400,7 @@ namespace calraDor
                     break;
             }
 
-            message = msg.ToHexString("{0:X2} ").Trim();
-            return message;
+            return msg.ToHexString("{0:X2} ").Trim();
         }
 
         /// <summary>
@@ -436,9 +414,6 @@ namespace calraDor
         /// <returns></returns>
         public static string CreateModBusAsciiWrite(byte id, byte function, ushort address, ushort quantity, ushort[] shuju)
         {
-            String message = "";
-            byte idbyte = id;//站号
-            byte functionbyte = function;//功能码
             byte[] addressbyte = new byte[2];
             byte[] quantitybyte = new byte[2];
             addressbyte[0] = (byte)(address >> 8);
@@ -446,11 +421,11 @@ namespace calraDor
             quantitybyte[0] = (byte)(quantity >> 8);
             quantitybyte[1] = (byte)(quantity & 0x00FF);
             var msg = new List<byte>();
-            msg.Add(idbyte);
-            msg.Add(functionbyte);
+            msg.Add(id);
+            msg.Add(function);
             msg.AddRange(addressbyte);
 
-            switch (functionbyte)
+            switch (function)
             {
                 case 0x05:
                     if (1 == shuju[0])
@@ -483,8 +458,7 @@ namespace calraDor
                     break;
             }
 
-            message = ":" + msg.ToHexString("{0:X2}").Trim();
-            return message;
+            return ":" + msg.ToHexString("{0:X2}").Trim();
         }
 
 
@@ -499,9 +473,6 @@ namespace calraDor
         /// <returns></returns>
         public static string CreateModBusTcpWrite(byte id, byte function, ushort address, ushort quantity, ushort[] shuju)
         {
-            String message = "";
-            byte idbyte = id;//站号
-            byte functionbyte = function;//功能码
             byte[] addressbyte = new byte[2];
             byte[] quantitybyte = new byte[2];
             addressbyte[0] = (byte)(address >> 8);
@@ -509,11 +480,11 @@ namespace calraDor
             quantitybyte[0] = (byte)(quantity >> 8);
             quantitybyte[1] = (byte)(quantity & 0x00FF);
             var msg = new List<byte>();
-            msg.Add(idbyte);
-            msg.Add(functionbyte);
+            msg.Add(id);
+            msg.Add(function);
             msg.AddRange(addressbyte);
 
-            switch (functionbyte)
+            switch (function)
             {
                 case 0x05:
                     if (1 == shuju[0])
@@ -564,8 +535,7 @@ namespace calraDor
             msg1.AddRange(length);
             msg1.AddRange(msg);
 
-            message = msg1.ToHexString("{0:X2} ").Trim();
-            return message;
+            return msg1.ToHexString("{0:X2} ").Trim();
         }
 
 
