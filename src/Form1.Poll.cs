@@ -7,8 +7,6 @@ using System.Management;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Sockets;
-using System.Reflection.Emit;
-using System.Runtime.Remoting.Contexts;
 using System.Text;
 using System.Threading;
 using System.Timers;
@@ -18,7 +16,6 @@ using Sunny.UI;
 using STTech.BytesIO.Serial;
 using STTech.BytesIO.Tcp;
 using STTech.BytesIO.Udp;
-using static System.Timers.Timer;
 
 namespace calraDor
 {
