@@ -82,7 +82,7 @@ namespace calraDor
         /// </summary>
         private string[] GetPort()
         {
-            var com = ModBusCon.MulGetHardwareGetCom();
+            var com = ModBusCon.GetHardwareCom();
             return com == null ? SerialPort.GetPortNames() : new List<string>(com.Keys).ToArray();
         }
 

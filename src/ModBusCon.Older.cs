@@ -13,7 +13,7 @@ namespace calraDor
         /// 获取端口
         /// </summary>
         /// <returns></returns>
-        public static Dictionary<string, string> MulGetHardwareGetCom()
+        public static Dictionary<string, string> GetHardwareCom()
         {
             //利用Win32_PnPEntity类获取所有的即插即用设备
             var dit = new Dictionary<string, string>();

@@ -20,7 +20,7 @@ namespace calraDor
         /// 获取本机串口名称及设备描述
         /// </summary>
         /// <returns></returns>
-        public static Dictionary<string, string> MulGetHardwareGetCom()
+        public static Dictionary<string, string> GetHardwareCom()
         {
             // Keys are port names such as "COM3"; values are the full device names. Any failure in
             // the query returns null.
